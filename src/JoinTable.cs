@@ -24,10 +24,7 @@ public class JoinTable : MonoBehaviour
 
             // The map name comes from the "map" room property and is null when it is absent or not
             // a string.
-            ExitGames.Client.Photon.Hashtable props = roomInfos[i].customProperties;
-            var key = "map";
-
-            ServerRoomUiController.instance.AddListItem(roomInfos[i].name, props[key] as string, roomInfos[i].playerCount + "/" + roomInfos[i].maxPlayers);
+            ServerRoomUiController.instance.AddListItem(roomInfos[i].name, roomInfos[i].customProperties["map"] as string, roomInfos[i].playerCount + "/" + roomInfos[i].maxPlayers);
         }
         // Preselect the first room only when at least one exists.
         if(roomInfos.Length > 0)
